@@ -40,7 +40,7 @@ public class PlayerController : MonoBehaviour
         }
 
     }
-    void FixedUpdate() 
+    void LateUpdate() 
     {
 
         if (jumpEnable == true)
@@ -78,7 +78,7 @@ public class PlayerController : MonoBehaviour
     {    
         jumpEnable = false;
         //执行跳跃滞空
-        rigidBody.AddForce(Vector2.up *jumpForce *Time.deltaTime ,ForceMode2D.Impulse);
+        rigidBody.AddForce(Vector2.up *jumpForce ,ForceMode2D.Impulse);
     }
     void OnCollisionEnter2D(Collision2D other) 
     {

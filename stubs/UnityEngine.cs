@@ -109,7 +109,7 @@ public static class Scene
             routines.Add((owner, routine, time + ((WaitForSeconds)routine.Current).seconds));
     }
 
-    // Start once, then FixedUpdate and Update, then the coroutines whose wait is over.
+    // Start once, then Update and LateUpdate, then the coroutines whose wait is over.
     public static void Frame(float seconds)
     {
         time += Time.deltaTime = seconds;
@@ -117,8 +117,8 @@ public static class Scene
         {
             if (started.Add(gameObject))
                 gameObject.SendMessage("Start");
-            gameObject.SendMessage("FixedUpdate");
             gameObject.SendMessage("Update");
+            gameObject.SendMessage("LateUpdate");
         }
         foreach (var waiting in routines.Where(r => time >= r.until && objects.Contains(r.owner)).ToList())
         {

@@ -4,7 +4,7 @@ public class JobTests
 {
     [Theory]
     [InlineData("1|1|-1", "1 0 100 0 100 0.625 3")] // moving
-    [InlineData("J|Space|Floor J|Space|Floor Space", "0 25 100 0 100 0.625 3")] // jumping
+    [InlineData("J|Space|Floor J|Space|Floor Space", "0 200 100 0 100 0.625 3")] // jumping
     [InlineData("K|||||K L", "0 0 100 -45 100 0.625 3")] // melee
     [InlineData("K|||||||L", "0 0 100 -45 80 0.625 4")]
     [InlineData("L|||||||L|||||||L|||||||L|||||||L|||||||L||||||", "0 0 100 0 0 2.5 8")] // fireball
