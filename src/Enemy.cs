@@ -14,7 +14,7 @@ public class Enemy : MonoBehaviour
         // Loops for the object's lifetime, waiting jumpDelay seconds after each hop.
         while(true)
         {
-            rigidBody.AddForce(Vector2.up *jumpForce *Time.deltaTime ,ForceMode2D.Impulse);
+            rigidBody.AddForce(Vector2.up *jumpForce ,ForceMode2D.Impulse);
             yield return new WaitForSeconds(jumpDelay);
         }       
 
