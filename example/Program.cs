@@ -13,7 +13,7 @@ public static class Program
         Scene.objects = [playerObject, weaponObject, enemyObject];
         player = playerObject.AddComponent<PlayerController>();
         player.rigidBody = playerObject.AddComponent<Rigidbody2D>();
-        player.speed = 1;
+        player.speed = 8;
         weapon = player.weapon = weaponObject.AddComponent<Weapon>();
         weapon.pivot = weapon.fireballPoint = weaponObject.transform;
         weapon.fireball = new GameObject();

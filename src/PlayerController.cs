@@ -23,7 +23,7 @@ public class PlayerController : MonoBehaviour
     {
         //执行移动
         float moveObj = Input.GetAxis("Horizontal");
-        transform.Translate(Vector3.right * moveObj * speed );
+        transform.Translate(Vector3.right * moveObj * speed * Time.deltaTime);
 
         //执行攻击
         if (attackEnable && Input.GetKeyDown(KeyCode.K))
