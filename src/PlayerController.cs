@@ -22,8 +22,8 @@ public class PlayerController : MonoBehaviour
     void Update()
     {
         //执行移动
-        float moveObj = Input.GetAxis("Horizontal");
-        transform.Translate(Vector3.right * moveObj * speed * Time.deltaTime);
+        float move = Input.GetAxis("Horizontal");
+        transform.Translate(Vector3.right * move * speed * Time.deltaTime);
 
         //执行攻击
         if (attackEnable && Input.GetKeyDown(KeyCode.K))
