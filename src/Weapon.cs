@@ -16,9 +16,9 @@ public class Weapon : MonoBehaviour
     public void LaunchFireball()
     {
         //解决火球值不足，判断火球暂时是否足够发射
-        bool isFireball = (currentFire - cost ) >= 0 ;
+        bool enoughFire = (currentFire - cost ) >= 0 ;
         //若够，执行攻击
-        if(isFireball)
+        if(enoughFire)
         {
             currentFire -=cost ;
             //执行发射过程
