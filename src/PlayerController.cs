@@ -35,7 +35,7 @@ public class PlayerController : MonoBehaviour
         if (attackEnable && Input.GetKeyDown(KeyCode.L)) //远程
         {
             attackEnable = false;
-            StartCoroutine(AttackFireball()); //init/run
+            StartCoroutine(AttackFireball());
         }
 
     }
